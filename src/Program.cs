@@ -17,7 +17,7 @@ namespace ChromeManager
                 IDriverConfig chromeConfig = new ChromeConfig();
                 // "MatchingBrowser" asks for the driver version that matches the installed
                 // browser, not the newest release.
-                var binaryPath = new DriverManager().SetUpDriver(chromeConfig, "MatchingBrowser", Architecture.Arm64);
+                var binaryPath = new DriverManager().SetUpDriver(chromeConfig, "MatchingBrowser", Architecture.X64);
                 // The copy overwrites any earlier driver, and the relative path puts it in the
                 // current working directory.
                 File.Copy(binaryPath, $".\\chromedriver.exe", true);
