@@ -15,9 +15,9 @@ namespace ChromeManager
             try
             {
                 IDriverConfig chromeConfig = new ChromeConfig();
-                // "MatchingBrowser" asks for the driver version that matches the installed
+                // MatchingBrowser asks for the driver version that matches the installed
                 // browser, not the newest release.
-                var binaryPath = new DriverManager().SetUpDriver(chromeConfig, "MatchingBrowser", Architecture.X64);
+                var binaryPath = new DriverManager().SetUpDriver(chromeConfig, VersionResolveStrategy.MatchingBrowser, Architecture.X64);
                 // The copy overwrites any earlier driver, and the relative path puts it in the
                 // current working directory.
                 File.Copy(binaryPath, $".\\chromedriver.exe", true);
