@@ -20,7 +20,7 @@ namespace ChromeManager
                 var binaryPath = new DriverManager().SetUpDriver(chromeConfig, VersionResolveStrategy.MatchingBrowser, Architecture.X64);
                 // The copy overwrites any earlier driver, and the relative path puts it in the
                 // current working directory.
-                File.Copy(binaryPath, $".\\chromedriver.exe", true);
+                File.Copy(binaryPath, ".\\chromedriver.exe", true);
                 WriteFileUTF8("ok", "rchd.res");
             }
             catch (Exception e)
